@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class infoVidaCarro : MonoBehaviour {
+
+	TextMesh creditosTotales;
+	
+	// Use this for initialization
+	void Start () {
+		
+		creditosTotales=GetComponent<TextMesh>();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+		creditosTotales.text="Vida: "+PerfilJugador.MiCarro[NavegarCarros.actual].resitenciaActual+"/"+PerfilJugador.MiCarro[NavegarCarros.actual].resitencia;
+	}
+	
+}

@@ -623,4 +623,9 @@ public class juego : MonoBehaviour {
         }
 
     }
+    // Tramos de camino que usan las pistas de Nivel (TerrenoControlador los dibuja)
+    public class camino
+    {
+        public enum tipo { recto = 1, curvaDerecha = 2, lluvia = 3, curvaIzquierda = 9 }
+    }
 }

@@ -21,7 +21,9 @@ namespace UnityEngine
 		public static bool Terminado => Application.salir;
 		public static IEnumerable<GameObject> Objetos => objetos.Where(g => !g.destruido);
 
+		// Un prefab no esta en la escena: solo sirve de original para Instantiate
 		public static GameObject Prefab(string nombre) => new GameObject(nombre, true);
+		public static bool EsPrefab(GameObject g) => g.esPrefab;
 
 		public static void RegistrarEscenas(IDictionary<string, Action> tabla) { escenas = tabla; }
 
@@ -32,7 +34,9 @@ namespace UnityEngine
 		{
 			if (tipo.GetConstructor(Miembros, null, Type.EmptyTypes, null) != null)
 				return (Component)Activator.CreateInstance(tipo, true);
-			return (Component)RuntimeHelpers.GetUninitializedObject(tipo);
+			Component c = (Component)RuntimeHelpers.GetUninitializedObject(tipo);
+			if (c is Behaviour b) b.enabled = true;
+			return c;
 		}
 
 		internal static object Llamar(MonoBehaviour mb, string metodo, params object[] args)
@@ -167,6 +171,7 @@ namespace UnityEngine
 			contactos.Clear();
 			porDestruir.Clear();
 			Application.loadedLevelName = clave;
+			EtiquetasGUI = new List<string>();
 			escenas[clave]();
 			return true;
 		}

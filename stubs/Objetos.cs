@@ -76,6 +76,8 @@ namespace UnityEngine
 		}
 
 		public T GetComponent<T>() => componentes.OfType<T>().FirstOrDefault();
+		public Component GetComponent(Type type) => componentes.FirstOrDefault(type.IsInstanceOfType);
+		public T[] GetComponents<T>() => componentes.OfType<T>().ToArray();
 
 		public T GetComponentInChildren<T>() => Descendientes().SelectMany(g => g.componentes.OfType<T>()).FirstOrDefault();
 

@@ -148,6 +148,7 @@ public class juego400mts : MonoBehaviour
 		juego.poderes[3] = 0;
 		
 		PerfilJugador.juegoActivo = true;
+		variablesGolbales.estado = "juego";
 		juego.finJuego = false;
 		ObjetivoCompletado = false;
 		

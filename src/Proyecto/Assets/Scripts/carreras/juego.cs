@@ -82,6 +82,7 @@ public class juego : MonoBehaviour {
          
         
         PerfilJugador.juegoActivo        =    true;
+        variablesGolbales.estado         =    "juego";
         finJuego                         =    false;
         ObjetivoCompletado               =    false;
         humoActivo                       =    false;

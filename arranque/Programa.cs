@@ -1,0 +1,20 @@
+// El arranque: empieza en MenuPrincipal y lee una orden por linea hasta "salir" o el fin de la entrada.
+using System;
+using UnityEngine;
+
+public static class Programa
+{
+	public static void Main()
+	{
+		Escenas.Registrar();
+		Consola.Ejecutar("escena MenuPrincipal");
+		Console.WriteLine("Ordenes: cuadros N | tecla K | soltar K | clic OBJETO [arrastre] | boton ETIQUETA | llamar OBJETO metodo [valor] | ver | escena NOMBRE | salir");
+		string linea;
+		while (!Motor.Terminado && (linea = Console.ReadLine()) != null)
+		{
+			if (!Consola.Ejecutar(linea)) break;
+		}
+		// Unity guarda PlayerPrefs al salir
+		PlayerPrefs.Save();
+	}
+}

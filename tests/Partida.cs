@@ -4,13 +4,13 @@ using System.IO;
 using System.Linq;
 using UnityEngine;
 
-public class Juego : IDisposable
+public class Partida : IDisposable
 {
 	public readonly StringWriter Salida = new StringWriter();
 	readonly TextWriter consola = Console.Out;
 	public readonly string Archivo = Path.GetTempFileName();
 
-	public Juego()
+	public Partida()
 	{
 		Environment.SetEnvironmentVariable("PLAYERPREFS", Archivo);
 		PlayerPrefs.DeleteAll();

@@ -495,6 +495,7 @@ public class juego400mts : MonoBehaviour
 			{
 				resultadoPique = true;
 				PerfilJugador.MiNivel[Nivel.nivelID].completoObjetivo1 = 1;
+				PerfilJugador.MiNivel[Nivel.nivelID].completo = true;
 				
 				//se devuelve al jugador el dobre de lo apostado si gano
 				if(variablesGolbales.modoJuego == 1)

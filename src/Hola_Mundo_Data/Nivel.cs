@@ -1744,7 +1744,7 @@ public class Nivel : MonoBehaviour
 			crearCamino(caminoID);
 			break;
 		case 82: //Escena Campo
-			variablesGolbales.nivelActual = "Campo";
+			variablesGolbales.nivelActual = "rural";
 
 			distanciaEstatica 				= 1;
 			velocidadTerrenoEstatica 		= (float)10.0;
@@ -1774,7 +1774,7 @@ public class Nivel : MonoBehaviour
 
 			break;
 		case 83:
-			variablesGolbales.nivelActual = "ciudadPlaya";
+			variablesGolbales.nivelActual = "ciudad";
 
 			distanciaEstatica 				= 1;
 			velocidadTerrenoEstatica 		= (float)10.0;

@@ -21,6 +21,7 @@ public class equipar : MonoBehaviour {
 			ConfigurarCarros.parachoquesFijo=PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idParachoques;
 			ConfigurarCarros.reparacionFijo=PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idReparacion;
 			ConfigurarCarros.nitroFijo=PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idNitro;
+			ConfigurarCarros.materialParacFijo=PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idMateriaParachoques;
 			cauchos.cambiarRin=true;
 			cauchos.totalRuedas=0;
 			ConfigurarCarros.MensajeConfirma=0;

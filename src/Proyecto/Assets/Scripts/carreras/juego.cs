@@ -434,6 +434,7 @@ public class juego : MonoBehaviour {
 
 
             PerfilJugador.MiNivel[Nivel.nivelID].completoObjetivo1 = 1;
+            PerfilJugador.MiNivel[Nivel.nivelID].completo = true;
             if (ObjetivoCompletado && Nivel.nivelID < 80)
             {
                 PerfilJugador.MiNivel[Nivel.nivelID].completoObjetivo2 = 1;

@@ -46,7 +46,7 @@ public class trasporte : MonoBehaviour {
 	}
 
 	public void trasporteMediano(){
-		distanciaTransporte = variablesGolbales.transporteDistanciaBase[PerfilJugador.transporte1]*6;//distancia
+		distanciaTransporte = variablesGolbales.transporteDistanciaBase[PerfilJugador.transporte2]*6;//distancia
 		cargaVisible.idCarga = PerfilJugador.transporte2;
 
 		if(PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].capacidadDeCarga>2){
@@ -66,7 +66,7 @@ public class trasporte : MonoBehaviour {
 	
 	
 	public void trasporteGrande(){
-		distanciaTransporte = variablesGolbales.transporteDistanciaBase[PerfilJugador.transporte1]*9;//distancia
+		distanciaTransporte = variablesGolbales.transporteDistanciaBase[PerfilJugador.transporte3]*9;//distancia
 		cargaVisible.idCarga = PerfilJugador.transporte3;
 
 		if(PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].capacidadDeCarga>6){

@@ -24,12 +24,12 @@ public class botonSimple : MonoBehaviour
     {
         if (modoBoton == "derecha")
         {
-            juegoAcual.moverIzquierda();
+            juegoAcual.moverDerecha();
         }
         else
         if (modoBoton == "izquierda")
         {
-            juegoAcual.moverDerecha();
+            juegoAcual.moverIzquierda();
         }
         else
         if (modoBoton == "poder0")

@@ -51,6 +51,7 @@ public static class Consola
 				return true;
 			case "escena":
 				if (!Motor.CargarEscena(resto)) return true;
+				escena = null;
 				break;
 			case "salir":
 				return false;

@@ -25,7 +25,8 @@ namespace UnityEngine
 		public static GameObject Prefab(string nombre) => new GameObject(nombre, true);
 		public static bool EsPrefab(GameObject g) => g.esPrefab;
 
-		public static void RegistrarEscenas(IDictionary<string, Action> tabla) { escenas = tabla; }
+		// Un arranque nuevo del anfitrion: sin salida pendiente
+		public static void RegistrarEscenas(IDictionary<string, Action> tabla) { escenas = tabla; Application.salir = false; }
 
 		internal static void Registrar(GameObject g) { objetos.Add(g); }
 

@@ -42,10 +42,12 @@ public class Partida : IDisposable
 
 	public bool Visible(string panel) => Script<CanvasGroup>(panel) is CanvasGroup c && c.alpha > 0 && c.blocksRaycasts && c.interactable;
 
-	// Desafio con el carro 3 comprado, en el garaje
-	public void CarroComprado(string modo = "Historia")
+	// Un carro comprado en el garaje: el 3 (4200) o, con siguiente, el 5 (3200)
+	public void CarroComprado(string modo = "Historia", bool siguiente = false)
 	{
-		Ordenes("boton Play", "boton " + modo, "llamar Configurar jugar", "llamar Carro comprarCarro", "llamar Paneles HideMensaje");
+		Ordenes("boton Play", "boton " + modo);
+		if (siguiente) Orden("llamar Carro siguienteCarro");
+		Ordenes("llamar Configurar jugar", "llamar Carro comprarCarro", "llamar Paneles HideMensaje");
 	}
 
 	public GameObject Jugador => Motor.Objetos.First(g => g.GetComponent<carro>() is carro c && !c.oponentePiques);

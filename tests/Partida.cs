@@ -55,9 +55,9 @@ public class Partida : IDisposable
 	static int Carril(float z) => Enumerable.Range(0, 4).OrderBy(i => Math.Abs(variablesGolbales.carril[i] - z)).First();
 
 	// Conduce como un jugador: busca el carril con lo que quiere y sin trafico delante, cambiando con las teclas
-	public void Conducir(int cuadros, bool buscaTrafico = false, int idBuscado = 100)
+	public void Conducir(int cuadros, bool buscaTrafico = false, int idBuscado = 100, Func<bool> hasta = null)
 	{
-		for (int n = 0; n < cuadros && PerfilJugador.juegoActivo; n += 5)
+		for (int n = 0; n < cuadros && PerfilJugador.juegoActivo && (hasta == null || !hasta()); n += 5)
 		{
 			float x = Jugador.transform.position.x;
 			int actual = Carril(Jugador.transform.position.z);
@@ -71,7 +71,7 @@ public class Partida : IDisposable
 					float dx = g.transform.position.x - x;
 					if (dx < -1 || dx > 30 || Carril(g.transform.position.z) != c) continue;
 					if (g.GetComponent<carroTrafico>() != null && g.transform.position.y < 1.5f) puntaje += buscaTrafico ? 50 : -100;
-					if (g.GetComponent<capturable>() is capturable p && p.id == idBuscado) puntaje += 10;
+					if (g.GetComponent<capturable>() is capturable p) puntaje += p.id == idBuscado ? 10 : -3;
 				}
 				if (puntaje > mejorPuntaje) { mejorPuntaje = puntaje; mejor = c; }
 			}
@@ -79,6 +79,12 @@ public class Partida : IDisposable
 			else if (mejor < carro.miCarril) Orden("tecla A");
 			Orden("cuadros 4");
 		}
+	}
+
+	// Un nivel del desafio desde el garaje
+	public void JugarNivel(int nivel)
+	{
+		Ordenes("llamar Configurar jugar", "llamar Seleccion setNivel " + nivel, "llamar Seleccion IniciarJuego");
 	}
 
 	public void Dispose()

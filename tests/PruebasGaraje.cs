@@ -168,7 +168,7 @@ public class PruebasGaraje
 	// Una carrera del desafio buscando el trafico, y de vuelta al garaje
 	static void Chocar(Partida p)
 	{
-		p.Ordenes("llamar Configurar jugar", "llamar Seleccion setNivel 0", "llamar Seleccion IniciarJuego");
+		p.JugarNivel(0);
 		p.Conducir(1500, buscaTrafico: true);
 		p.Orden("llamar Interfaz garaje");
 		Assert.True(Seleccionado.resitenciaActual <= 15);

@@ -15,7 +15,7 @@ public static class Consola
 		string[] p = linea.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
 		if (p.Length == 0) return true;
 		string resto = p.Length > 1 ? p[1].Trim() : "";
-		string escena = Application.loadedLevelName;
+		int cargadas = Motor.EscenasCargadas;
 		List<string> antes = Estado();
 		switch (p[0])
 		{
@@ -51,7 +51,6 @@ public static class Consola
 				return true;
 			case "escena":
 				if (!Motor.CargarEscena(resto)) return true;
-				escena = null;
 				break;
 			case "salir":
 				return false;
@@ -59,7 +58,7 @@ public static class Consola
 				Console.WriteLine("orden desconocida: " + p[0]);
 				return true;
 		}
-		if (Application.loadedLevelName != escena)
+		if (Motor.EscenasCargadas != cargadas)
 		{
 			// la escena nueva corre su primer cuadro
 			Console.WriteLine("== escena: " + Application.loadedLevelName);

@@ -96,7 +96,9 @@ public static class Escenas
 	{
 		GameObject m = Prefab("Modelo" + id);
 		m.Con<carro>().id = id;
-		m.Con<Rigidbody>().mass = 1000;
+		Rigidbody cuerpoRigido = m.Con<Rigidbody>();
+		cuerpoRigido.mass = 1000;
+		cuerpoRigido.drag = 5;
 		GameObject cuerpo = Objeto("Carroceria", m);
 		cuerpo.Con<MeshRenderer>().materials = new[] { new Material("carroseria"), new Material("vidrio") };
 		cuerpo.Con<ColorCarroseriaFijo>();

@@ -21,6 +21,7 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public float mass = 1;
+		public float drag;
 		public Vector3 velocity;
 
 		public void AddForce(Vector3 force, ForceMode mode)

@@ -18,6 +18,7 @@ namespace UnityEngine
 		static IDictionary<string, Action> escenas = new Dictionary<string, Action>();
 
 		public static List<string> EtiquetasGUI { get; private set; } = new List<string>();
+		public static int EscenasCargadas { get; private set; }
 		public static bool Terminado => Application.salir;
 		public static IEnumerable<GameObject> Objetos => objetos.Where(g => !g.destruido);
 
@@ -173,6 +174,7 @@ namespace UnityEngine
 			porDestruir.Clear();
 			Application.loadedLevelName = clave;
 			EtiquetasGUI = new List<string>();
+			EscenasCargadas++;
 			escenas[clave]();
 			return true;
 		}
@@ -202,7 +204,10 @@ namespace UnityEngine
 
 			foreach (Animator a in Objetos.SelectMany(g => g.componentes.OfType<Animator>()).ToList()) a.Avanzar();
 			foreach (Rigidbody r in Objetos.SelectMany(g => g.componentes.OfType<Rigidbody>()).ToList())
+			{
+				r.velocity = r.velocity * Math.Max(0, 1 - r.drag * Time.deltaTime);
 				r.transform.position = r.transform.position + r.velocity * Time.deltaTime;
+			}
 			Disparadores();
 			Destrucciones();
 

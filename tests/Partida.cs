@@ -22,6 +22,7 @@ public class Partida : IDisposable
 		// lo que un programa nuevo tendria en cero
 		variablesGolbales.modoJuego = 0;
 		NavegarCarros.actual = 0;
+		PerfilJugador.miIdioma = 1;
 		publicidad.contadorPartidas = 0;
 		Console.SetOut(Salida);
 		Escenas.Registrar();
@@ -54,29 +55,32 @@ public class Partida : IDisposable
 
 	static int Carril(float z) => Enumerable.Range(0, 4).OrderBy(i => Math.Abs(variablesGolbales.carril[i] - z)).First();
 
-	// Conduce como un jugador: busca el carril con lo que quiere y sin trafico delante, cambiando con las teclas
+	// Conduce como un jugador: elige el carril con lo que busca y sin trafico cerca, si puede llegar a el sin chocar
 	public void Conducir(int cuadros, bool buscaTrafico = false, int idBuscado = 100, Func<bool> hasta = null)
 	{
 		for (int n = 0; n < cuadros && PerfilJugador.juegoActivo && (hasta == null || !hasta()); n += 5)
 		{
 			float x = Jugador.transform.position.x;
-			int actual = Carril(Jugador.transform.position.z);
+			int actual = carro.miCarril;
+			float[] libre = { 60, 60, 60, 60 }, extra = new float[4];
+			foreach (GameObject g in Motor.Objetos)
+			{
+				float dx = g.transform.position.x - x;
+				int c = Carril(g.transform.position.z);
+				if (g.GetComponent<carroTrafico>() != null && g.transform.position.y < 1.5f && dx > -4 && dx < libre[c]) libre[c] = dx;
+				if (g.GetComponent<capturable>() is capturable p && dx > 0 && dx < 40) extra[c] += p.id == idBuscado ? 10 : -3;
+			}
 			int mejor = actual;
 			float mejorPuntaje = float.MinValue;
 			for (int c = 0; c < 4; c++)
 			{
-				float puntaje = -Math.Abs(c - actual);
-				foreach (GameObject g in Motor.Objetos)
-				{
-					float dx = g.transform.position.x - x;
-					if (dx < -1 || dx > 30 || Carril(g.transform.position.z) != c) continue;
-					if (g.GetComponent<carroTrafico>() != null && g.transform.position.y < 1.5f) puntaje += buscaTrafico ? 50 : -100;
-					if (g.GetComponent<capturable>() is capturable p) puntaje += p.id == idBuscado ? 10 : -3;
-				}
-				if (puntaje > mejorPuntaje) { mejorPuntaje = puntaje; mejor = c; }
+				int pasos = Math.Abs(c - actual);
+				bool llega = buscaTrafico || Enumerable.Range(Math.Min(c, actual), pasos + 1).All(k => k == actual || libre[k] > 6 + 8 * Math.Abs(k - actual));
+				float puntaje = (buscaTrafico ? -libre[c] : Math.Min(libre[c], 40)) + extra[c] - 2 * pasos;
+				if (llega && puntaje > mejorPuntaje) { mejorPuntaje = puntaje; mejor = c; }
 			}
-			if (mejor > carro.miCarril) Orden("tecla D");
-			else if (mejor < carro.miCarril) Orden("tecla A");
+			if (mejor > actual) Orden("tecla D");
+			else if (mejor < actual) Orden("tecla A");
 			Orden("cuadros 4");
 		}
 	}

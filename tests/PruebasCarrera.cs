@@ -49,6 +49,7 @@ public class PruebasCarrera
 		// bajo un cuarto de vida el carro echa humo
 		p.Conducir(2000, buscaTrafico: true, hasta: () => juego.toquesPartida == 4);
 		Assert.True(juego.humoActivo);
+		p.Orden("cuadros 1");
 		Assert.True(p.Jugador.GetComponentInChildren<humo>().particleSystem.isPlaying);
 	}
 

@@ -23,6 +23,9 @@ public class Partida : IDisposable
 		variablesGolbales.modoJuego = 0;
 		NavegarCarros.actual = 0;
 		PerfilJugador.miIdioma = 1;
+		carro.velocidad = 0;
+		juego.recorrido = 0;
+		Nivel.nivelID = 0;
 		publicidad.contadorPartidas = 0;
 		Console.SetOut(Salida);
 		Escenas.Registrar();

@@ -128,9 +128,9 @@ public class PruebasArrancon
 		p.Ordenes("llamar Juego apuestaBaja false", "cuadros 250", "tecla R");
 		while (juego400mts.porcentajeTacometro < 0.9f) p.Orden("cuadros 1");
 		Assert.Equal(Color.green, p.Script<Image>("Tacometro").color);
-		int vida = juego.vida;
 		while (juego400mts.porcentajeTacometro < 1.01f) p.Orden("cuadros 1");
-		p.Orden("cuadros 60");
+		int vida = juego.vida;
+		p.Orden("cuadros 50");
 		Assert.True(p.Script<Image>("Tacometro").color.r > 0.8f);
 		Assert.Equal(vida - 3, juego.vida);
 	}

@@ -7,8 +7,8 @@ public static class Programa
 	public static void Main()
 	{
 		Escenas.Registrar();
-		Consola.Ejecutar("escena MenuPrincipal");
 		Console.WriteLine("Ordenes: cuadros N | tecla K | soltar K | clic OBJETO [arrastre] | boton ETIQUETA | llamar OBJETO metodo [valor] | ver | escena NOMBRE | salir");
+		Consola.Ejecutar("escena MenuPrincipal");
 		string linea;
 		while (!Motor.Terminado && (linea = Console.ReadLine()) != null)
 		{

@@ -70,10 +70,10 @@ public static class Escenas
 	}
 
 	// Perfil, costos e idioma arrancan antes que el resto
-	static void Base()
+	static void Base(bool archivo = false)
 	{
 		Objeto("Perfil").Con<PerfilJugador>();
-		if (Application.loadedLevelName == "MenuPrincipal") Objeto("Archivo").Con<fileManager>();
+		if (archivo) Objeto("Archivo").Con<fileManager>();
 		Objeto("Costo").Con<costo>();
 		Objeto("Idioma").Con<idioma>();
 	}
@@ -170,7 +170,7 @@ public static class Escenas
 
 	static void MenuPrincipal()
 	{
-		Base();
+		Base(true);
 		Objeto("Menu").Con<principal>();
 		Escape("salir");
 		GameObject b = Imagen("BotonIdioma");

@@ -99,4 +99,20 @@ public class PruebasCarrera
 		p.Orden("clic Poder" + Array.IndexOf(juego.poderes, 3));
 		Assert.Equal(Math.Min(vida + 5, juego.vidaBase), juego.vida);
 	}
+
+	[Fact]
+	public void LaPistaConCurvasDibujaSusTramosYCierraUnCarril()
+	{
+		using Partida p = new Partida();
+		p.CarroComprado("Arcade", siguiente: true);
+		p.Ordenes("llamar Configurar jugar", "llamar Zonas IniciarJuego ciudad");
+		Assert.Equal((int)juego.camino.tipo.curvaDerecha, Nivel.tipoCaminoEstatico[1]);
+		p.Conducir(6000, hasta: () => juego.recorrido > 330);
+		Assert.NotNull(p.Objeto("Tramo5"));
+		Assert.NotNull(p.Objeto("Tramo2"));
+		Assert.Equal(new[] { 1, 1, 1, 0 }, variablesGolbales.carrilDisponible);
+		p.Conducir(6000, hasta: () => juego.recorrido > 480);
+		Assert.NotNull(p.Objeto("Tramo6"));
+		Assert.Equal(new[] { 1, 1, 1, 1 }, variablesGolbales.carrilDisponible);
+	}
 }

@@ -60,10 +60,10 @@ public static class Consola
 		}
 		if (Motor.EscenasCargadas != cargadas)
 		{
-			// la escena nueva corre su primer cuadro
+			// la escena nueva corre sus dos primeros cuadros (lo que crea al empezar tambien empieza) y se muestra entera
 			Console.WriteLine("== escena: " + Application.loadedLevelName);
-			Cuadros(1);
-			return !Motor.Terminado;
+			Cuadros(2);
+			antes = new List<string>();
 		}
 		List<string> despues = Estado();
 		foreach (string l in despues.Except(antes)) Console.WriteLine("  " + l);
@@ -129,8 +129,10 @@ public static class Consola
 			Material m = c.GetComponentInChildren<ColorCarroseriaFijo>().renderer.material;
 			GameObject rin = c.GetComponentsInChildren<Transform>().Select(t => t.gameObject).FirstOrDefault(g => g.name.StartsWith("Rin"));
 			materialPArachoquesFijo defensa = c.GetComponentInChildren<materialPArachoquesFijo>();
+			int cajas = c.GetComponentsInChildren<cargaVisible>().Count(v => v.GetComponent<MeshRenderer>().enabled);
 			e.Add(c.name + ": " + m.name + " " + m.GetColor("_Color") + (rin != null ? ", " + rin.name : "")
-				+ (defensa != null ? ", " + defensa.name + " de " + defensa.renderer.material?.name : "") + (c.oponentePiques ? " (oponente)" : ""));
+				+ (defensa != null ? ", " + defensa.name + " de " + defensa.renderer.material?.name : "") + (cajas > 0 ? ", " + cajas + " cajas de carga" : "")
+				+ (c.oponentePiques ? " (oponente)" : ""));
 		}
 		return e;
 	}

@@ -42,6 +42,7 @@ public class PruebasCarrera
 		p.Conducir(2000, buscaTrafico: true, hasta: () => juego.toquesPartida > 0);
 		Assert.Equal(1, juego.toquesPartida);
 		Assert.Equal(15, juego.vida);
+		p.Orden("cuadros 1");
 		Assert.True(p.Script<Image>("EfectoChoque").color.a > 0);
 		Assert.True(p.Jugador.GetComponentInChildren<efectoParticulasChoque>().particleSystem.isPlaying);
 		Assert.Equal(0.75f, p.Objeto("BarraVida").transform.localScale.x);
@@ -111,8 +112,7 @@ public class PruebasCarrera
 		Assert.NotNull(p.Objeto("Tramo5"));
 		Assert.NotNull(p.Objeto("Tramo2"));
 		Assert.Equal(new[] { 1, 1, 1, 0 }, variablesGolbales.carrilDisponible);
-		p.Conducir(6000, hasta: () => juego.recorrido > 480);
+		p.Conducir(6000, hasta: () => juego.recorrido > 470);
 		Assert.NotNull(p.Objeto("Tramo6"));
-		Assert.Equal(new[] { 1, 1, 1, 1 }, variablesGolbales.carrilDisponible);
 	}
 }

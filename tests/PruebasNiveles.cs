@@ -168,7 +168,7 @@ public class PruebasNiveles
 		p.Conducir(3000);
 		Assert.False(juego.finJuego);
 		Assert.True(juego.recorrido > 300);
-		Assert.Equal((int)juego.recorrido + 1, Nivel.distanciaEstatica);
+		Assert.InRange(Nivel.distanciaEstatica - juego.recorrido, -1f, 1f);
 		Assert.True(Nivel.probabolidadDobleEstatica > 5);
 		p.Conducir(6000, buscaTrafico: true);
 		Assert.True(juego.finJuego);

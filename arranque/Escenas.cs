@@ -36,8 +36,6 @@ public static class Escenas
 		return g;
 	}
 
-	static GameObject Prefab(string nombre) => Motor.Prefab(nombre);
-
 	static T Con<T>(this GameObject g) where T : Component => g.AddComponent<T>();
 
 	static Sprite[] Sprites(string nombre, int n)
@@ -47,9 +45,9 @@ public static class Escenas
 		return s;
 	}
 
-	static GameObject Texto(string nombre, string tipo, GameObject padre = null)
+	static GameObject Texto(string nombre, string tipo)
 	{
-		GameObject g = Objeto(nombre, padre);
+		GameObject g = Objeto(nombre);
 		g.Con<Text>();
 		g.Con<ActualizarTexto>().tipo = tipo;
 		return g;
@@ -94,7 +92,7 @@ public static class Escenas
 
 	static GameObject ModeloCarro(int id, GameObject[] rines, GameObject[] defensas, Texture[] cargas)
 	{
-		GameObject m = Prefab("Modelo" + id);
+		GameObject m = Motor.Prefab("Modelo" + id);
 		m.Con<carro>().id = id;
 		Rigidbody cuerpoRigido = m.Con<Rigidbody>();
 		cuerpoRigido.mass = 1000;
@@ -138,12 +136,12 @@ public static class Escenas
 	static GameObject Carros()
 	{
 		GameObject[] rines = new GameObject[20];
-		for (int i = 0; i < 20; i++) rines[i] = Prefab("Rin" + (i + 1));
+		for (int i = 0; i < 20; i++) rines[i] = Motor.Prefab("Rin" + (i + 1));
 		string[] materiales = { "oxido", "acero", "cromo", "oro", "fibra", "espacial" };
 		GameObject[] defensas = new GameObject[8];
 		for (int i = 0; i < 8; i++)
 		{
-			defensas[i] = Prefab("Defensa" + i);
+			defensas[i] = Motor.Prefab("Defensa" + i);
 			defensas[i].Con<MeshRenderer>();
 			materialPArachoquesFijo mp = defensas[i].Con<materialPArachoquesFijo>();
 			mp.material1 = new Material(materiales[0]); mp.material2 = new Material(materiales[1]); mp.material3 = new Material(materiales[2]);
@@ -351,7 +349,7 @@ public static class Escenas
 		GameObject[] tramos = new GameObject[18];
 		for (int i = 1; i < 18; i++)
 		{
-			tramos[i] = Prefab("Tramo" + i);
+			tramos[i] = Motor.Prefab("Tramo" + i);
 			tramos[i].Con<MovimientoTerreno>().tipo = i;
 			tramos[i].Con<BoxCollider>().size = new Vector3(60, 0.2f, 12);
 		}
@@ -372,7 +370,7 @@ public static class Escenas
 		zona.size = new Vector3(20, 20, 20);
 		zona.isTrigger = true;
 		limite.Con<DestruirObjetos>();
-		GameObject meta = Prefab("LineaMeta");
+		GameObject meta = Motor.Prefab("LineaMeta");
 		meta.Con<MovimientoTerreno>();
 		Objeto("Meta", null, 90).Con<ControladorObjetos>().finNivel = meta;
 
@@ -408,7 +406,7 @@ public static class Escenas
 	// Carro del trafico: se mueve con el camino, salta al chocar y cuenta el golpe
 	static GameObject Auto(string nombre)
 	{
-		GameObject a = Prefab(nombre);
+		GameObject a = Motor.Prefab(nombre);
 		a.Con<MeshRenderer>().materials = new[] { new Material("carroseria") };
 		a.Con<Rigidbody>();
 		a.Con<BoxCollider>().size = new Vector3(3, 1.5f, 1.5f);
@@ -421,7 +419,7 @@ public static class Escenas
 	// Generador de creditos o poderes a lo largo del camino
 	static void Capturable(string generador, string nombre, int id, float minimo, float maximo)
 	{
-		GameObject o = Prefab(nombre);
+		GameObject o = Motor.Prefab(nombre);
 		BoxCollider c = o.Con<BoxCollider>();
 		c.size = new Vector3(1, 1, 2);
 		c.isTrigger = true;

@@ -117,6 +117,11 @@ public class PruebasNiveles
 		p.Conducir(3000, buscaTrafico: true);
 		p.Orden("llamar Juego repetirConOtroCarro");
 		Assert.True(juego.finJuego);
+		// con otro carro con vida se corre con ese
+		PerfilJugador.MiCarro[3].bloqueado = false;
+		p.Orden("llamar Juego repetirConOtroCarro");
+		Assert.Equal(3, p.Jugador.GetComponent<carro>().id);
+		Assert.False(juego.finJuego);
 	}
 
 	[Fact]

@@ -901,6 +901,7 @@ public class juego400mts : MonoBehaviour
 			{
 				//se selecciona el primer carro disponible.
 				NavegarCarros.actual = i;
+				PerfilJugador.modeloCarro = idCarro;
 				
 				PerfilJugador p = new PerfilJugador();
 				p.guardarPerfil();

@@ -615,6 +615,7 @@ public class juego : MonoBehaviour {
             {
                 
                 NavegarCarros.actual = indice;
+                PerfilJugador.modeloCarro = id;
                 PerfilJugador guardaPerfil = new PerfilJugador();
                 guardaPerfil.guardarPerfil();
                 repetirNivel();

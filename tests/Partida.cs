@@ -25,6 +25,8 @@ public class Partida : IDisposable
 		PerfilJugador.miIdioma = 1;
 		carro.velocidad = 0;
 		juego.recorrido = 0;
+		juego.nitro = 0;
+		juego400mts.velocidadActualOponente = 0;
 		Nivel.nivelID = 0;
 		publicidad.contadorPartidas = 0;
 		Console.SetOut(Salida);

@@ -139,9 +139,12 @@ public class PruebasArrancon
 	public void LosDosNitrosYCambiarDeOponente()
 	{
 		using Partida p = Arrancon();
-		p.Ordenes("llamar Juego apuestaBaja true", "cuadros 260", "tecla R", "cuadros 20", "clic Nitro0", "cuadros 1");
+		p.Ordenes("llamar Juego apuestaBaja true", "cuadros 200", "clic Nitro0", "cuadros 60", "tecla R", "cuadros 20");
 		Assert.True(juego.nitroActivo);
 		Assert.Equal(juego.velocidadBase * juego400mts.nitro, juego.velocidadActual, 3);
+		// con el nitro encendido desde el semaforo el rival anda y se ve la velocidad
+		Assert.True(juego400mts.recorridoOponente > 0);
+		Assert.NotEqual("0km/h", p.Texto("InfoVelocidadPique"));
 		Assert.Equal(new[] { 0, 1 }, juego.poderes.Take(2));
 		p.Ordenes("cuadros 200", "clic Nitro1", "clic Nitro1");
 		Assert.Equal(2, juego.poderesPartida);

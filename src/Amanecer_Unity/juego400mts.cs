@@ -247,9 +247,8 @@ public class juego400mts : MonoBehaviour
 			else
 			{
 				juego.velocidadActual = juego.velocidadBase;
-				
-				velocidadActualOponente = velocidadBaseOponente;
 			}
+			velocidadActualOponente = velocidadBaseOponente;
 			
 			//se calcula la distancai entre los carros
 			distanciaEntreCarros = recorridoOponente - juego.recorrido;

@@ -43,7 +43,7 @@ public class ActualizarTexto : MonoBehaviour {
 				if(juego.velocidadActual/0.25f > 300f){
 					texto.text = "Max !!!";
 				}else{
-					texto.text = "" + (int)(juego.velocidadActual*4f * juego.nitro)+idioma.km_h;
+					texto.text = "" + (int)(juego.velocidadActual*4f * juego400mts.nitro)+idioma.km_h;
 				}
 			} else {
 				texto.text = "" + (int)(juego.velocidadActual/0.25f)+idioma.km_h;

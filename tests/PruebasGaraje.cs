@@ -147,6 +147,10 @@ public class PruebasGaraje
 		// sin creditos la mejora del carro no se hace
 		p.Orden("llamar Configurar mejorarResistencia");
 		Assert.Equal(0, Seleccionado.nivelResistencia);
+		// lo gastado en la mejora sigue gastado al volver al menu principal
+		p.Orden("tecla Escape");
+		Assert.Equal("MenuPrincipal", p.Escena);
+		Assert.Equal(640, PerfilJugador.credito);
 	}
 
 	[Fact]

@@ -134,7 +134,23 @@ public static class Consola
 				+ (defensa != null ? ", " + defensa.name + " de " + defensa.renderer.material?.name : "") + (cajas > 0 ? ", " + cajas + " cajas de carga" : "")
 				+ (c.oponentePiques ? " (oponente)" : ""));
 		}
+		carro jugador = Motor.Objetos.Select(g => g.GetComponent<carro>()).FirstOrDefault(c => c != null && !c.oponentePiques);
+		if (jugador != null && Motor.Objetos.Any(g => g.GetComponent<generarEnemigos>() != null)) e.Add(Camino(jugador.transform.position.x));
 		return e;
+	}
+
+	// Lo que se ve del camino: el carril del jugador y, en cada carril, el carro o premio mas cercano adelante
+	static string Camino(float x)
+	{
+		List<GameObject> adelante = Motor.Objetos.Where(g => (g.GetComponent<carroTrafico>() != null || g.GetComponent<capturable>() != null) && g.transform.position.x > x).ToList();
+		string[] carriles = new string[4];
+		for (int c = 0; c < 4; c++)
+		{
+			GameObject g = adelante.Where(o => Enumerable.Range(0, 4).OrderBy(i => Math.Abs(variablesGolbales.carril[i] - o.transform.position.z)).First() == c)
+				.OrderBy(o => o.transform.position.x).FirstOrDefault();
+			carriles[c] = c + ": " + (g == null ? "-" : g.name + " " + (int)(g.transform.position.x - x) + "m");
+		}
+		return "Carril: " + carro.miCarril + "  Adelante: " + string.Join(" | ", carriles);
 	}
 
 	static bool Visible<T>(GameObject g) where T : Component => g.GetComponent<T>() != null && g.GetComponent<Image>().color.a > 0;

@@ -139,6 +139,9 @@ public static class Consola
 		return e;
 	}
 
+	// El carril mas cercano a una z
+	public static int Carril(float z) => Enumerable.Range(0, 4).OrderBy(i => Math.Abs(variablesGolbales.carril[i] - z)).First();
+
 	// Lo que se ve del camino: el carril del jugador y, en cada carril, el carro o premio mas cercano adelante
 	static string Camino(float x)
 	{
@@ -146,8 +149,7 @@ public static class Consola
 		string[] carriles = new string[4];
 		for (int c = 0; c < 4; c++)
 		{
-			GameObject g = adelante.Where(o => Enumerable.Range(0, 4).OrderBy(i => Math.Abs(variablesGolbales.carril[i] - o.transform.position.z)).First() == c)
-				.OrderBy(o => o.transform.position.x).FirstOrDefault();
+			GameObject g = adelante.Where(o => Carril(o.transform.position.z) == c).OrderBy(o => o.transform.position.x).FirstOrDefault();
 			carriles[c] = c + ": " + (g == null ? "-" : g.name + " " + (int)(g.transform.position.x - x) + "m");
 		}
 		return "Carril: " + carro.miCarril + "  Adelante: " + string.Join(" | ", carriles);

@@ -58,8 +58,6 @@ public class Partida : IDisposable
 
 	public GameObject Jugador => Motor.Objetos.First(g => g.GetComponent<carro>() is carro c && !c.oponentePiques);
 
-	static int Carril(float z) => Enumerable.Range(0, 4).OrderBy(i => Math.Abs(variablesGolbales.carril[i] - z)).First();
-
 	// Conduce como un jugador: elige el carril con lo que busca y sin trafico cerca, si puede llegar a el sin chocar
 	public void Conducir(int cuadros, bool buscaTrafico = false, int idBuscado = 100, Func<bool> hasta = null)
 	{
@@ -71,7 +69,7 @@ public class Partida : IDisposable
 			foreach (GameObject g in Motor.Objetos)
 			{
 				float dx = g.transform.position.x - x;
-				int c = Carril(g.transform.position.z);
+				int c = Consola.Carril(g.transform.position.z);
 				if (g.GetComponent<carroTrafico>() != null && g.transform.position.y < 1.5f && dx > -4 && dx < libre[c]) libre[c] = dx;
 				if (g.GetComponent<capturable>() is capturable p && dx > 0 && dx < 40) extra[c] += p.id == idBuscado ? 10 : -3;
 			}

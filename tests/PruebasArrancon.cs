@@ -133,6 +133,11 @@ public class PruebasArrancon
 		p.Orden("cuadros 50");
 		Assert.True(p.Script<Image>("Tacometro").color.r > 0.8f);
 		Assert.Equal(vida - 3, juego.vida);
+		// pasado hasta destruirse paga una sola vez lo del modo historia
+		int credito = PerfilJugador.credito;
+		p.Orden("cuadros 600");
+		Assert.Equal(0, juego.vida);
+		Assert.Equal(credito + (int)(juego400mts.puntosPartida * 0.092), PerfilJugador.credito);
 	}
 
 	[Fact]

@@ -94,6 +94,7 @@ public class PruebasNiveles
 		using Partida p = new Partida();
 		p.CarroComprado(siguiente: true);
 		p.JugarNivel(0);
+		p.Conducir(500);
 		p.Conducir(3000, buscaTrafico: true);
 		Assert.True(juego.finJuego);
 		Assert.Equal(0, juego.vida);
@@ -101,6 +102,8 @@ public class PruebasNiveles
 		Assert.Equal(1800 + (int)(juego.puntosPartida * 0.092), PerfilJugador.credito);
 		Assert.Equal(juego.recorrido / 1000, Seleccionado.kilometraje, 3);
 		Assert.Equal(PerfilJugador.credito, PlayerPrefs.GetInt("credito"));
+		int mejorDistancia = PerfilJugador.MiNivel[0].mejorDistanciaTotal;
+		Assert.True(mejorDistancia > 100);
 		p.Ordenes("llamar Juego abrirMenuResultado", "cuadros 1");
 		Assert.True(p.Visible("MenuReparar"));
 		int credito = PerfilJugador.credito;
@@ -110,6 +113,9 @@ public class PruebasNiveles
 		Assert.False(juego.finJuego);
 		Assert.Equal(0, juego.recorrido, 0);
 		p.Conducir(3000, buscaTrafico: true);
+		// destruido antes no pierde la mejor distancia
+		Assert.True(juego.recorrido < mejorDistancia);
+		Assert.Equal(mejorDistancia, PerfilJugador.MiNivel[0].mejorDistanciaTotal);
 		p.Orden("llamar Juego repetirConReparacion");
 		Assert.Equal(2, PerfilJugador.reparacionRapida, 2);
 		Assert.Equal(20, Seleccionado.resitenciaActual);

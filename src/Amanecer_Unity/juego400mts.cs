@@ -445,8 +445,6 @@ public class juego400mts : MonoBehaviour
 			//se actualiza el kilometraje para cada carro en cada partida
 			PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].kilometraje += juego.recorrido/1000;
 			
-			PerfilJugador.credito += (int)(puntosPartida * 0.077f);
-			
 			//se actualiza la experiancai del jugador en cada partida
 			PerfilJugador.experiancia += (int)(puntosPartida * 0.01);
 			
@@ -458,8 +456,9 @@ public class juego400mts : MonoBehaviour
 				PerfilJugador.porcentajeNivel = juego.recorrido/Nivel.distanciaEstatica > PerfilJugador.porcentajeNivel ? juego.recorrido/Nivel.distanciaEstatica : PerfilJugador.porcentajeNivel;
 			}
 			
-			//se alacena la distancai total recorrida en ese nivel.
-			PerfilJugador.MiNivel[Nivel.nivelID].mejorDistanciaTotal = (int)juego.recorrido;
+			//se alacena la mejor distancai total recorrida en ese nivel.
+			if(PerfilJugador.MiNivel[Nivel.nivelID].mejorDistanciaTotal < (int)juego.recorrido)
+				PerfilJugador.MiNivel[Nivel.nivelID].mejorDistanciaTotal = (int)juego.recorrido;
 			
 			PerfilJugador perfil = new PerfilJugador();
 			perfil.guardarPerfil();

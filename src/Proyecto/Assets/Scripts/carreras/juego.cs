@@ -331,7 +331,8 @@ public class juego : MonoBehaviour {
                 PerfilJugador.porcentajeNivel = (recorrido/ Nivel.distanciaEstatica) > PerfilJugador.porcentajeNivel? (recorrido / Nivel.distanciaEstatica): PerfilJugador.porcentajeNivel;
             }
             
-            PerfilJugador.MiNivel[Nivel.nivelID].mejorDistanciaTotal = (int)recorrido;
+            if (PerfilJugador.MiNivel[Nivel.nivelID].mejorDistanciaTotal < (int)recorrido)
+                PerfilJugador.MiNivel[Nivel.nivelID].mejorDistanciaTotal = (int)recorrido;
             recompensaJuego();
             
             

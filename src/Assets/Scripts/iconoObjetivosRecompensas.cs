@@ -17,7 +17,7 @@ public class iconoObjetivosRecompensas : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(Time.fixedTime%1==0){
+		if((Time.fixedTime+Time.fixedDeltaTime/2)%1<Time.fixedDeltaTime){
 			actualizarIcono ();
 		}
 	}

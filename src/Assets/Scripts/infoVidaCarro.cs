@@ -13,7 +13,7 @@ public class infoVidaCarro : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		creditosTotales.text="Vida: "+PerfilJugador.MiCarro[NavegarCarros.actual].resitenciaActual+"/"+PerfilJugador.MiCarro[NavegarCarros.actual].resitencia;
+		creditosTotales.text="Vida: "+PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].resitenciaActual+"/"+PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].resitencia;
 	}
 	
 }

@@ -42,7 +42,7 @@ public class ConfigurarCarros : MonoBehaviour {
 			juego.reparacionActivo=false;
 			juego.paraChoquesActivo=false;
 		}
-		if(Time.fixedTime%.5f==0){
+		if((Time.fixedTime+Time.fixedDeltaTime/2)%.5f<Time.fixedDeltaTime){
 			ActualizarReloj();
 		}
 

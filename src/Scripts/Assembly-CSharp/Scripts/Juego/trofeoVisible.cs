@@ -11,7 +11,7 @@ public class trofeoVisible : MonoBehaviour {
 	}
 	
 	void Update () {
-		if (Time.fixedTime % 1 == 0) {
+		if ((Time.fixedTime + Time.fixedDeltaTime / 2) % 1 < Time.fixedDeltaTime) {
 			actualizarTrofeo();
 		}		
 	}

@@ -19,7 +19,7 @@ public class botonSeleccionNivel : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if(Time.fixedTime%1==0)
+        if((Time.fixedTime+Time.fixedDeltaTime/2)%1<Time.fixedDeltaTime)
         {
             candadoNivel = GetComponentInChildren<candado>();
             nivelCompleto = GetComponentInChildren<equipado>();

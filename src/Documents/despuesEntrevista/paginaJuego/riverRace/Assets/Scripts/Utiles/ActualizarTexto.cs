@@ -13,7 +13,7 @@ public class ActualizarTexto : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(puedeEsperar && Time.fixedTime % 0.25f != 0){
+		if(puedeEsperar && (Time.fixedTime + Time.fixedDeltaTime / 2) % 0.25f >= Time.fixedDeltaTime){
 			return;
 		}
 		if (tipo == "infoTiempo") {
@@ -323,7 +323,7 @@ public class ActualizarTexto : MonoBehaviour {
 		else if (tipo == "totalEsperaReparacion") {
 			int resGeneral = 0;
 			for(int i = 0; i < PerfilJugador.limiteDeCarros;i++){
-				resGeneral += (int)(PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].resitencia - PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].resitenciaActual);
+				resGeneral += (int)(PerfilJugador.MiCarro [i].resitencia - PerfilJugador.MiCarro [i].resitenciaActual);
 			}
 			resGeneral *=PerfilJugador.velocidadMecanido;
 			int horas = resGeneral / 216000;

@@ -14,12 +14,12 @@ public class eliminaTerreno : MonoBehaviour
         
     }
 
-    private void OnBoxCollaiderExit(Collider obj)
+    private void OnTriggerExit(Collider obj)
     {
         Debug.Log("Algo Salio");
     }
 
-    private void OnBoxCollaiderEnter(Collider obj)
+    private void OnTriggerEnter(Collider obj)
     {
         Debug.Log("Algo Entro");
     }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class juego400mts : MonoBehaviour 
 {	
-	public static int toquesPartida = new int();
+	public static int toquesPartida;
 	//apuestas
 	public static int idApuesta;
 	//juego
@@ -25,24 +25,24 @@ public class juego400mts : MonoBehaviour
 	public static float rpmBase;
 	public static float rpmActual;
 	//Oponente
-	public static float rpmBaseOponente = new float();
-	public static float rpmActualOponente = new float();
+	public static float rpmBaseOponente;
+	public static float rpmActualOponente;
 	private float[] presicionCambio;//array de flotantes para chacar por cada cambio la presicion del cambio
 	private float[] presicionCambioOponente;
 	public static int puntosPartida;
 	public static int modoCamara;
 	//caja de cambios
 	public static int velocidadCaja;//la velocidad actual del carro (0 a 5)
-	public static int velocidadCajaOponente = new int();
+	public static int velocidadCajaOponente;
 	
 	//variables
 	//jugador
-	private float DistanciaAnterior = new float();
+	private float DistanciaAnterior;
 	
 	//timpos utilizados para los poderes y sus efectos
-	private static float tiempoParachoques = new float();
-	private static float tiempoHumo = new float();
-	private static float tiempoReparacion = new float();
+	private static float tiempoParachoques;
+	private static float tiempoHumo;
+	private static float tiempoReparacion;
 	
 	//Game Object
 	public GameObject navegarCarros;
@@ -57,22 +57,22 @@ public class juego400mts : MonoBehaviour
 	//dificultad del oponente
 	private int dificultad;
 	//nivel
-	public static float tiempoParaIniciar = new float();
+	public static float tiempoParaIniciar;
 	
-	public static float restanteEstatico = new float();
+	public static float restanteEstatico;
 	//efectos poderes
-	public static float tiempoEfectoChoque = new float();
-	public static float tiempoEfectoNitro = new float();
-	public static float tiempoEfectoRepacion = new float();
-	public static float tiempoEfectoParachoques = new float();
+	public static float tiempoEfectoChoque;
+	public static float tiempoEfectoNitro;
+	public static float tiempoEfectoRepacion;
+	public static float tiempoEfectoParachoques;
 	
-	public static float recorridoOponente = new float();
+	public static float recorridoOponente;
 	//caja cambios
-	public static float porcentajeTacometro = new float();	
+	public static float porcentajeTacometro;	
 	//Oponente
-	public static float porcentajeTacometroOponente = new float();
-	public static float velocidadActualOponente = new float();
-	public static float velocidadBaseOponente = new float();
+	public static float porcentajeTacometroOponente;
+	public static float velocidadActualOponente;
+	public static float velocidadBaseOponente;
 	//publicidad
 	public publicidad p;
 	//poderes
@@ -88,11 +88,11 @@ public class juego400mts : MonoBehaviour
 	public static bool acelerando;
 	public static bool embrague;
 	
-	public static bool ObjetivoCompletado = new bool();
+	public static bool ObjetivoCompletado;
 	
-	public static bool resultadoPique = new bool();
+	public static bool resultadoPique;
 	
-	public static bool automatico = new bool();
+	public static bool automatico;
 	
 	// Use this for initialization
 	void Start ()
@@ -311,10 +311,10 @@ public class juego400mts : MonoBehaviour
 	public void crearCarro()
 	{
 		//se busca la instancia de navegarCarros en la escena
-		NavegarCarros n = navegarCarros.GetComponent<NavegarCarros>();
+		NavegarCarros nvg = navegarCarros.GetComponent<NavegarCarros>();
 		
 		//se crea el carro que se selecciono en el menu carro
-		jugador = n.acualizarCarro();
+		jugador = nvg.acualizarCarro();
 		//se mueve 2.5m de la posicion establecida en navecarros
 		jugador.transform.Translate(-2.5f, 0, 0);
 		
@@ -346,7 +346,7 @@ public class juego400mts : MonoBehaviour
 			idCarro = Random.Range(0,PerfilJugador.limiteCarrosDesbloqueados);
 			idCarro = NavegarCarros.listaIdCArros[idCarro]+30;
 			//se crea el oponente
-			jugador2 = n.selecconarCarro(idCarro,false);
+			jugador2 = nvg.selecconarCarro(idCarro,false);
 			
 		}
 		else 
@@ -355,7 +355,7 @@ public class juego400mts : MonoBehaviour
 			idCarro = Random.Range(0,PerfilJugador.limiteCarrosDesbloqueados);
 			idCarro = NavegarCarros.listaIdCArros[idCarro];
 			//se crea el oponente
-			jugador2 = n.selecconarCarro(idCarro,false);
+			jugador2 = nvg.selecconarCarro(idCarro,false);
 			
 		}
 		
@@ -482,8 +482,8 @@ public class juego400mts : MonoBehaviour
 			juego.finJuego = true;
 			PerfilJugador.juegoActivo = false;
 			
-			PerfilJugador d = new PerfilJugador();
-			d.desbloquearRecompensaNivel();
+			PerfilJugador perfil = new PerfilJugador();
+			perfil.desbloquearRecompensaNivel();
 			
 			//se actualiza el kilometraje para cada carro en cada partida
 			PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].kilometraje += juego.recorrido/1000;
@@ -517,7 +517,7 @@ public class juego400mts : MonoBehaviour
 			
 			PerfilJugador.MiNivel[Nivel.nivelID].mejorDistanciaTotal = Nivel.distanciaEstatica;
 			
-			d.guardarPerfil();
+			perfil.guardarPerfil();
 			
 			//se verifica si tiene que llamarse adda.
 			if(publicidad.contadorPartidas % 3 == 0 && publicidad.contadorPartidas > 0)
@@ -862,8 +862,8 @@ public class juego400mts : MonoBehaviour
 			
 			PerfilJugador.credito -= costo.costoReparar;
 			
-			PerfilJugador p = new PerfilJugador();
-			p.guardarPerfil();
+			PerfilJugador guardaPerfil = new PerfilJugador();
+			guardaPerfil.guardarPerfil();
 			
 			repetirNivel();
 		}
@@ -879,8 +879,8 @@ public class juego400mts : MonoBehaviour
 			
 			PerfilJugador.reparacionRapida--;
 			
-			PerfilJugador p = new PerfilJugador();
-			p.guardarPerfil();
+			PerfilJugador guardaPerfil = new PerfilJugador();
+			guardaPerfil.guardarPerfil();
 			
 			repetirNivel();
 		}	
@@ -901,8 +901,8 @@ public class juego400mts : MonoBehaviour
 				NavegarCarros.actual = i;
 				PerfilJugador.modeloCarro = idCarro;
 				
-				PerfilJugador p = new PerfilJugador();
-				p.guardarPerfil();
+				PerfilJugador guardaPerfil = new PerfilJugador();
+				guardaPerfil.guardarPerfil();
 				repetirNivel();
 				break;
 			}

@@ -52,9 +52,9 @@ public class ConfigurarCarros : MonoBehaviour {
 	public void ActualizarReloj(){
 		variablesGolbales.segundosDesdeLaUltimaReparacion = (int)(System.DateTime.UtcNow- System.DateTime.Parse(PerfilJugador.fechaUltimaReparacion)).TotalSeconds;
 		if (variablesGolbales.segundosDesdeLaUltimaReparacion>=PerfilJugador.velocidadMecanido){
-			PerfilJugador intTemporalPJ = new PerfilJugador();
-			intTemporalPJ.mecanicoRepara();
-			intTemporalPJ.guardarPerfil();
+			PerfilJugador perfil = new PerfilJugador();
+			perfil.mecanicoRepara();
+			perfil.guardarPerfil();
 			}
 	}
 	public void m_principal(){
@@ -241,8 +241,8 @@ public class ConfigurarCarros : MonoBehaviour {
 		if(costoMejora<= PerfilJugador.credito && tempNivel<3){
 			PerfilJugador.credito-=costoMejora;
 			PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].nivelResistencia++;
-			PerfilJugador intTemporalPJ = new PerfilJugador();
-			intTemporalPJ.guardarPerfil();
+			PerfilJugador guardaPerfil = new PerfilJugador();
+			guardaPerfil.guardarPerfil();
 		}
 	}
 	
@@ -254,8 +254,8 @@ public class ConfigurarCarros : MonoBehaviour {
 		if(costoMejora<= PerfilJugador.credito && tempNivel<3){
 			PerfilJugador.credito-=costoMejora;
 			PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].nivelVelocidad++;
-			PerfilJugador intTemporalPJ = new PerfilJugador();
-			intTemporalPJ.guardarPerfil();
+			PerfilJugador guardaPerfil = new PerfilJugador();
+			guardaPerfil.guardarPerfil();
 		}
 	}
 	
@@ -266,8 +266,8 @@ public class ConfigurarCarros : MonoBehaviour {
 		if(costoMejora<= PerfilJugador.credito && tempNivel<3){
 			PerfilJugador.credito-=costoMejora;
 			PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].nivelManejo++;
-			PerfilJugador intTemporalPJ = new PerfilJugador();
-			intTemporalPJ.guardarPerfil();
+			PerfilJugador guardaPerfil = new PerfilJugador();
+			guardaPerfil.guardarPerfil();
 		}
 	}
 	public void noEquipar(){

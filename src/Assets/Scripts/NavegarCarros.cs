@@ -181,8 +181,8 @@ public class NavegarCarros : MonoBehaviour {
 			PerfilJugador.credito-=variablesGolbales.costoEquipar;
 			variablesGolbales.costoEquipar=0;
 			PerfilJugador.MiCarro[listaIdCArros[NavegarCarros.actual]].bloqueado=false;
-			PerfilJugador intTemporalPJ = new PerfilJugador();
-			intTemporalPJ.guardarPerfil();
+			PerfilJugador guardaPerfil = new PerfilJugador();
+			guardaPerfil.guardarPerfil();
 		}
 	}
 

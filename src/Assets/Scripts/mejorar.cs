@@ -21,8 +21,8 @@ public class mejorar : MonoBehaviour {
 			if(PerfilJugador.credito>costoMejora && nivelActual<3){
 				PerfilJugador.MiParaChoques[PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idParachoques].nivel++;
 				PerfilJugador.credito-=costoMejora;
-				PerfilJugador intTemporalPJ = new PerfilJugador();
-				intTemporalPJ.guardarPerfil();
+				PerfilJugador guardaPerfil = new PerfilJugador();
+				guardaPerfil.guardarPerfil();
 			}
 		}
 		if(ConfigurarCarros.modoActual==5 && PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idNitro==ConfigurarCarros.nitroFijo){	
@@ -32,8 +32,8 @@ public class mejorar : MonoBehaviour {
 			if(PerfilJugador.credito>costoMejora && nivelActual<3){
 				PerfilJugador.MiNitro[PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idNitro].nivel++;
 				PerfilJugador.credito-=costoMejora;
-				PerfilJugador intTemporalPJ = new PerfilJugador();
-				intTemporalPJ.guardarPerfil();
+				PerfilJugador guardaPerfil = new PerfilJugador();
+				guardaPerfil.guardarPerfil();
 			}
 		}
 		if(ConfigurarCarros.modoActual==6 && PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idReparacion==ConfigurarCarros.reparacionFijo){
@@ -43,8 +43,8 @@ public class mejorar : MonoBehaviour {
 			if(PerfilJugador.credito>costoMejora && nivelActual<3){
 				PerfilJugador.MiReparacion[PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idReparacion].nivel++;
 				PerfilJugador.credito-=costoMejora;
-				PerfilJugador intTemporalPJ = new PerfilJugador();
-				intTemporalPJ.guardarPerfil();
+				PerfilJugador guardaPerfil = new PerfilJugador();
+				guardaPerfil.guardarPerfil();
 			}
 		}
 	}

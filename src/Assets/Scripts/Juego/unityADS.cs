@@ -44,8 +44,8 @@ public class unityADS : MonoBehaviour {
 	public void dobleCreditos(){
 		if (Advertisement.isReady() && puedeDuplicar) {
 			PerfilJugador.credito += (int)(juego.puntosPartida*0.077f);
-			PerfilJugador intTemporalPJ = new PerfilJugador();
-			intTemporalPJ.guardarPerfil();
+			PerfilJugador guardaPerfil = new PerfilJugador();
+			guardaPerfil.guardarPerfil();
 			puedeDuplicar = false;
 			Advertisement.Show ();
 

@@ -53,8 +53,8 @@ public class ActualizarTexto : MonoBehaviour {
 			texto.text = " " + (float)juego.vida/(float)juego.vidaBase*100f + "%";
 		}
 		else if (tipo == "infoManejo") {
-			int mani = (int)((PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].manejo+PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].manejo*PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].nivelManejo*0.25f)*10);
-			texto.text = "" + mani + "(" + (int)(PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].precision*100)+"%)";
+			int manejo = (int)((PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].manejo+PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].manejo*PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].nivelManejo*0.25f)*10);
+			texto.text = "" + manejo + "(" + (int)(PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].precision*100)+"%)";
 		}
 		else if (tipo == "infoUso") {
 			float km = ((int)(PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].kilometraje*10))/10f;
@@ -139,37 +139,37 @@ public class ActualizarTexto : MonoBehaviour {
 			}
 		}
 		else if (tipo == "infoCostoMejora") {
-			int mien = 0;
+			int costoMejora = 0;
 			if (ConfigurarCarros.modoActual == 4) {
-				int nel  = PerfilJugador.MiParaChoques [PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].idParachoques].nivel;
-				float pre = costo.parachoques [PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].idParachoques]; 
-				mien = (int)(pre * costo.mejora [nel]);
+				int nivel  = PerfilJugador.MiParaChoques [PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].idParachoques].nivel;
+				float precio = costo.parachoques [PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].idParachoques]; 
+				costoMejora = (int)(precio * costo.mejora [nivel]);
 
-				if (mien == 0) {
+				if (costoMejora == 0) {
 					texto.text = idioma.max;
 				} else {
-					texto.text = "" + mien;
+					texto.text = "" + costoMejora;
 				}
 			}
 			if (ConfigurarCarros.modoActual == 5) { 
-				int nel = PerfilJugador.MiNitro [PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].idNitro].nivel;
-				float pre = costo.nitro [PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].idNitro]; 
-				mien = (int)(pre * costo.mejora[nel]);
+				int nivel = PerfilJugador.MiNitro [PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].idNitro].nivel;
+				float precio = costo.nitro [PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].idNitro]; 
+				costoMejora = (int)(precio * costo.mejora[nivel]);
 
-				if (mien == 0) {
+				if (costoMejora == 0) {
 					texto.text = idioma.max;
 				} else {
-					texto.text = "" + mien;
+					texto.text = "" + costoMejora;
 				}
 			}
 			if (ConfigurarCarros.modoActual == 6) {
-				int nel = PerfilJugador.MiReparacion [PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].idReparacion].nivel;
-				float pre =  costo.reparacion [PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].idReparacion];
-				mien = (int)(pre * costo.mejora[nel]);
-				if (mien == 0) {
+				int nivel = PerfilJugador.MiReparacion [PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].idReparacion].nivel;
+				float precio =  costo.reparacion [PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].idReparacion];
+				costoMejora = (int)(precio * costo.mejora[nivel]);
+				if (costoMejora == 0) {
 					texto.text = idioma.max;
 				} else {
-					texto.text = "" + mien;
+					texto.text = "" + costoMejora;
 				}
 			}
 		}
@@ -202,34 +202,34 @@ public class ActualizarTexto : MonoBehaviour {
 		else if (tipo == "MejoraNitro") {
 			int valorFijo = ConfigurarCarros.nitroFijo;
 			int valorProbando = PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idNitro;
-			int nelFijo = PerfilJugador.MiNitro [valorFijo].nivel;
-			int nelProbado = PerfilJugador.MiNitro [valorProbando].nivel;
-			float fijo = variablesGolbales.nitro[valorFijo]-1f+0.1f*nelFijo;
-			float probado = variablesGolbales.nitro[valorProbando]-1f+0.1f*nelProbado;
+			int nivelFijo = PerfilJugador.MiNitro [valorFijo].nivel;
+			int nivelProbado = PerfilJugador.MiNitro [valorProbando].nivel;
+			float fijo = variablesGolbales.nitro[valorFijo]-1f+0.1f*nivelFijo;
+			float probado = variablesGolbales.nitro[valorProbando]-1f+0.1f*nivelProbado;
 			texto.text = idioma.montado+": "+(int)(fijo * 100) + "% - " + idioma.probando+": ("+ (int)(probado * 100) + "%)";
 		}
 		else if (tipo == "MejoraParachoques") {
 			int valorFijo = ConfigurarCarros.parachoquesFijo;
 			int valorProbando = PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idParachoques;
-			int nelFijo = PerfilJugador.MiParaChoques [valorFijo].nivel;
-			int nelProbado = PerfilJugador.MiParaChoques [valorProbando].nivel;
-			float fijo = variablesGolbales.parachoque[valorFijo]+0.05f*nelFijo;
-			float probado = variablesGolbales.parachoque[valorProbando]+0.05f*nelProbado;
+			int nivelFijo = PerfilJugador.MiParaChoques [valorFijo].nivel;
+			int nivelProbado = PerfilJugador.MiParaChoques [valorProbando].nivel;
+			float fijo = variablesGolbales.parachoque[valorFijo]+0.05f*nivelFijo;
+			float probado = variablesGolbales.parachoque[valorProbando]+0.05f*nivelProbado;
 			texto.text = idioma.montado+": "+(int)(fijo * 100) + "% - " + idioma.probando+": ("+ (int)(probado * 100) + "%)";
 		}
 		else if (tipo == "MejoraReparacion") {
 			int valorFijo = ConfigurarCarros.reparacionFijo;
 			int valorProbando = PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idReparacion;
-			int nelFijo = PerfilJugador.MiReparacion [valorFijo].nivel;
-			int nelProbado = PerfilJugador.MiReparacion [valorProbando].nivel;
-			float fijo = variablesGolbales.reparacion[valorFijo]+(variablesGolbales.reparacion[valorFijo]/2f)*nelFijo;
-			float probado = variablesGolbales.reparacion[valorProbando]+(variablesGolbales.reparacion[valorProbando]/2f)*nelProbado;
+			int nivelFijo = PerfilJugador.MiReparacion [valorFijo].nivel;
+			int nivelProbado = PerfilJugador.MiReparacion [valorProbando].nivel;
+			float fijo = variablesGolbales.reparacion[valorFijo]+(variablesGolbales.reparacion[valorFijo]/2f)*nivelFijo;
+			float probado = variablesGolbales.reparacion[valorProbando]+(variablesGolbales.reparacion[valorProbando]/2f)*nivelProbado;
 			texto.text = idioma.montado+": "+(int)(fijo) + " - " + idioma.probando+": ("+ (int)(probado) + ")";
 		}
 		else if (tipo == "MejoraResistencia") {
-			int req = costo.carro[NavegarCarros.listaIdCArros[NavegarCarros.actual]];
-			int iniv = PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].nivelResistencia;
-			int cost = (int)(req*0.5f*costo.mejora [iniv]);
+			int costoCarro = costo.carro[NavegarCarros.listaIdCArros[NavegarCarros.actual]];
+			int nivel = PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].nivelResistencia;
+			int cost = (int)(costoCarro*0.5f*costo.mejora [nivel]);
 			if (cost == 0) {
 				texto.text = idioma.max;
 			} else {
@@ -237,9 +237,9 @@ public class ActualizarTexto : MonoBehaviour {
 			}
 		}
 		else if (tipo == "MejoraVelocidad") {
-			int req = costo.carro[NavegarCarros.listaIdCArros[NavegarCarros.actual]];
-			int iniv = PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].nivelVelocidad;
-			int cost = (int)(req*0.4f*costo.mejora [iniv]);
+			int costoCarro = costo.carro[NavegarCarros.listaIdCArros[NavegarCarros.actual]];
+			int nivel = PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].nivelVelocidad;
+			int cost = (int)(costoCarro*0.4f*costo.mejora [nivel]);
 			if (cost == 0) {
 				texto.text = idioma.max;
 			} else {
@@ -247,9 +247,9 @@ public class ActualizarTexto : MonoBehaviour {
 			}
 		}
 		else if (tipo == "MejoraManejo") {
-			int req = costo.carro[NavegarCarros.listaIdCArros[NavegarCarros.actual]];
-			int iniv = PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].nivelManejo;
-			int cost = (int)(req*0.45f*costo.mejora [iniv]);
+			int costoCarro = costo.carro[NavegarCarros.listaIdCArros[NavegarCarros.actual]];
+			int nivel = PerfilJugador.MiCarro [NavegarCarros.listaIdCArros [NavegarCarros.actual]].nivelManejo;
+			int cost = (int)(costoCarro*0.45f*costo.mejora [nivel]);
 			if (cost == 0) {
 				texto.text = idioma.max;
 			} else {
@@ -472,9 +472,7 @@ public class ActualizarTexto : MonoBehaviour {
 			texto.text = ""+trasporte.cargaUsada+" "+Nivel.objetivo2;
 		}
 		else if (tipo == "pagoReal") {
-			float vidaA = trasporte.vidaActualTrasporte;
-			float vidaM = trasporte.vidaTrasporte;
-			float razon = vidaA/vidaM;
+			float razon = trasporte.vidaActualTrasporte/trasporte.vidaTrasporte;
 			if(juego.ObjetivoCompletado){
 				texto.text = ""+(int)(trasporte.pagoTeorico*razon)+" ("+(int)(razon*100)+"%)";
 			}else{

@@ -130,9 +130,8 @@ public class generarEnemigos : MonoBehaviour
 
     float distanciaProximoEnemigo()
     {
-        float randomico = Random.Range(Nivel.frecuenciaMinimaOponenteEstatica,
+        return Random.Range(Nivel.frecuenciaMinimaOponenteEstatica,
             Nivel.frecuenciaMaximaOponenteEstatica);
-        return randomico;
     }
 
     int getNuevoCarril()

@@ -97,14 +97,13 @@ public class barraDinamica : MonoBehaviour
                 tope = (PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].resitencia + PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].resitencia * PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].nivelResistencia * 0.25f);
             }
            
-            scala = 0;
             scala = actual / tope;
             if (scala < 0 || float.IsNaN(scala) )
             {
                 scala = 0;
             }
             transform.localScale = new Vector3(scala, 1, 1);
-            imagen = GetComponent<UnityEngine.UI.Image>();
+            imagen = GetComponent<Image>();
             if (scala < 0.25f)
             {
                 imagen.color = new Color(1f - scala, 0, 0);

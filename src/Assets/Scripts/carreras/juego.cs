@@ -379,9 +379,7 @@ public class juego : MonoBehaviour {
 
                 if(Nivel.nivelID==20) // aumnetar el pago cuando estes en el nivel de transportando 
                 {
-                    float v1 = trasporte.vidaActualTrasporte;
-                    float v2 = trasporte.vidaTrasporte;
-                    float porsentaje = (v1 / v2);
+                    float porsentaje = trasporte.vidaActualTrasporte / trasporte.vidaTrasporte;
                     PerfilJugador.credito += (int)( trasporte.pagoTeorico * porsentaje);
                 }
 

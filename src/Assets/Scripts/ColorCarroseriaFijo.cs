@@ -2,16 +2,16 @@ using UnityEngine;
 
 public class ColorCarroseriaFijo : MonoBehaviour {
 	private int colorJuegoRapido;
-	carro c;
+	carro carroScript;
 
 	void Start () {
-		this.colorJuegoRapido = Random.Range(0,20);
-		c = GetComponentInParent<carro>();
+		this.colorJuegoRapido = Random.Range(0,PerfilJugador.limiteDeColores);
+		carroScript = GetComponentInParent<carro>();
 		this.cambiarColor();
 	}
 	
 	void cambiarColor(){
-		if(variablesGolbales.modoJuego==0  || c.oponentePiques){
+		if(variablesGolbales.modoJuego==0  || carroScript.oponentePiques){
 			Material[] mats = renderer.materials;
 			for(int i=0; i<mats.Length; i++){
 					if(mats[i].name.Contains("carroseria")){

@@ -4,7 +4,7 @@ public class ColorCarroseriaOponente : MonoBehaviour {
 
 
 	void Start () {
-		int colorRandom = Random.Range(0,20);
+		int colorRandom = Random.Range(0,PerfilJugador.limiteDeColores);
 		this.cambiarColor(colorRandom);
 	}
 	

@@ -16,18 +16,18 @@ public class NavegarCarros : MonoBehaviour {
 		rotando = true;
 		PerfilJugador.juegoActivo=false;
 		posXDrag=0;
-		listaIdCArros= new int[60];
-		int p=0;
-		for ( int i=0 ; i<60; i++){
+		listaIdCArros= new int[PerfilJugador.limiteDeCarros];
+		int visibles=0;
+		for ( int i=0 ; i<PerfilJugador.limiteDeCarros; i++){
 			if(PerfilJugador.MiCarro[i].visible ){
-				listaIdCArros[p]=PerfilJugador.MiCarro[i].id;
-				if(PerfilJugador.modeloCarro==listaIdCArros[p]){
-					actual=p;
+				listaIdCArros[visibles]=PerfilJugador.MiCarro[i].id;
+				if(PerfilJugador.modeloCarro==listaIdCArros[visibles]){
+					actual=visibles;
 				}
-				p++;
+				visibles++;
 			}
 		}
-		PerfilJugador.limiteCarrosDesbloqueados=p;
+		PerfilJugador.limiteCarrosDesbloqueados=visibles;
 		acualizarCarro();
 	}
 	
@@ -52,17 +52,17 @@ public class NavegarCarros : MonoBehaviour {
 		
 	}
 	public GameObject acualizarCarroRandom(){
-		int a =0;
-		int[] c=new int [60];
-		for ( int i=0 ; i<60; i++){
+		int totalDesbloqueados =0;
+		int[] desbloqueados=new int [PerfilJugador.limiteDeCarros];
+		for ( int i=0 ; i<PerfilJugador.limiteDeCarros; i++){
 			if(PerfilJugador.MiCarro[i].bloqueado==false ){
-				c[a] =i;
-				a++;
+				desbloqueados[totalDesbloqueados] =i;
+				totalDesbloqueados++;
 			}
 		}
-		if(a>0){
-			NavegarCarros.carroTemporal = Random.Range(0,a);
-			return selecconarCarro(c[NavegarCarros.carroTemporal],true);
+		if(totalDesbloqueados>0){
+			NavegarCarros.carroTemporal = Random.Range(0,totalDesbloqueados);
+			return selecconarCarro(desbloqueados[NavegarCarros.carroTemporal],true);
 		}else{
 			return selecconarCarro(3,true);
 		}

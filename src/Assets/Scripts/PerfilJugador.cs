@@ -125,9 +125,9 @@ public class PerfilJugador : MonoBehaviour {
 			MiReparacion[i] = new reparacion();
 		}
 
-		miColor = new nitro[20];
+		miColor = new nitro[limiteDeColores];
 
-		for(int i = 0; i < 20; i++)
+		for(int i = 0; i < limiteDeColores; i++)
 		{
 			miColor[i] = new nitro();
 		}
@@ -260,7 +260,7 @@ public class PerfilJugador : MonoBehaviour {
 		}
 
 		//Guardar color
-		for(int i = 0; i < 20; i++)
+		for(int i = 0; i < limiteDeColores; i++)
 		{
 			PlayerPrefs.SetString("color"+i+"bloqueado",miColor[i].bloqueado.ToString());
 		}
@@ -421,7 +421,7 @@ public class PerfilJugador : MonoBehaviour {
 		}
 
 		//Cargar color
-		for(int i = 0; i < 20; i++)
+		for(int i = 0; i < limiteDeColores; i++)
 		{
 			if(PlayerPrefs.GetString("color"+i+"bloqueado") == "True")
 			{

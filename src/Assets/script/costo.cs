@@ -33,14 +33,14 @@ public class costo : MonoBehaviour
     {
         costoReparar = 1000;
         costoPintura = 5000;
-        carro = new int[60];
-        for (int i = 0; i < 60; i++)
+        carro = new int[PerfilJugador.limiteDeCarros];
+        for (int i = 0; i < PerfilJugador.limiteDeCarros; i++)
         {
             carro[i] = 999999;
         }
         costoCarro();
-        pintura = new int[20];
-        for (int i = 0; i < 20; i++)
+        pintura = new int[PerfilJugador.limiteDeColores];
+        for (int i = 0; i < PerfilJugador.limiteDeColores; i++)
         {
             pintura[i] = 100;
         }

@@ -16,7 +16,7 @@ public class parachoques : MonoBehaviour {
 	public GameObject skinParachoque8;
 	//bool que controla si se instancio o no el parachoques ya que es necesario remover el parachoques y colocar otro luego de un choque mientras dura el efecto
 	private bool parachoquesCreado;
-	private GameObject tmp;
+	private GameObject modeloParachoques;
 	
 	//nivel de este parachoques segun los upgrades
 	public int nivel = 0;
@@ -51,10 +51,10 @@ public class parachoques : MonoBehaviour {
 			{
 				
 				//si el parachoques ya se habia creado destruirlo y crear el nuevo para que actualize el listado de texturas
-				if(tmp!=null)
+				if(modeloParachoques!=null)
 				{
 					
-					Destroy(tmp);
+					Destroy(modeloParachoques);
 					
 				}
 				
@@ -65,7 +65,7 @@ public class parachoques : MonoBehaviour {
 			}else if(!juego.paraChoquesActivo && parachoquesCreado)
 			{
 				//destruyo los parachoques ya que el efecto a acabado
-				Destroy(tmp);
+				Destroy(modeloParachoques);
 				parachoquesCreado=false;
 				collider.isTrigger=true;
 			}
@@ -93,7 +93,7 @@ public class parachoques : MonoBehaviour {
 			{
 				
 				//destruyo los parachoques ya que el efecto a acabado
-				Destroy(tmp);
+				Destroy(modeloParachoques);
 				parachoquesCreado=false;
 				collider.isTrigger=true;
 				
@@ -108,32 +108,32 @@ public class parachoques : MonoBehaviour {
 		//busco cual parachoques tengo que instanciar
 		if(parachoquesActual==0)
 		{
-			tmp =  (GameObject)Instantiate(skinParachoque, new Vector3(0,0,0), Quaternion.identity);
+			modeloParachoques =  (GameObject)Instantiate(skinParachoque, new Vector3(0,0,0), Quaternion.identity);
 		}else if(parachoquesActual==1)
 		{	
-			tmp =  (GameObject)Instantiate(skinParachoque2, new Vector3(0,0,0), Quaternion.identity);
+			modeloParachoques =  (GameObject)Instantiate(skinParachoque2, new Vector3(0,0,0), Quaternion.identity);
 		}else if(parachoquesActual==2)
 		{	
-			tmp =  (GameObject)Instantiate(skinParachoque3, new Vector3(0,0,0), Quaternion.identity);
+			modeloParachoques =  (GameObject)Instantiate(skinParachoque3, new Vector3(0,0,0), Quaternion.identity);
 		}else if(parachoquesActual==3)
 		{
-			tmp =  (GameObject)Instantiate(skinParachoque4, new Vector3(0,0,0), Quaternion.identity);
+			modeloParachoques =  (GameObject)Instantiate(skinParachoque4, new Vector3(0,0,0), Quaternion.identity);
 		}else if(parachoquesActual==4)
 		{	
-			tmp =  (GameObject)Instantiate(skinParachoque5, new Vector3(0,0,0), Quaternion.identity);
+			modeloParachoques =  (GameObject)Instantiate(skinParachoque5, new Vector3(0,0,0), Quaternion.identity);
 		}else if(parachoquesActual==5)
 		{	
-			tmp =  (GameObject)Instantiate(skinParachoque6, new Vector3(0,0,0), Quaternion.identity);
+			modeloParachoques =  (GameObject)Instantiate(skinParachoque6, new Vector3(0,0,0), Quaternion.identity);
 		}else if(parachoquesActual==6)
 		{	
-			tmp =  (GameObject)Instantiate(skinParachoque7, new Vector3(0,0,0), Quaternion.identity);
+			modeloParachoques =  (GameObject)Instantiate(skinParachoque7, new Vector3(0,0,0), Quaternion.identity);
 		}else if(parachoquesActual==7)
 		{	
-			tmp =  (GameObject)Instantiate(skinParachoque8, new Vector3(0,0,0), Quaternion.identity);
+			modeloParachoques =  (GameObject)Instantiate(skinParachoque8, new Vector3(0,0,0), Quaternion.identity);
 		}
-		tmp.transform.parent=gameObject.transform; 
-		tmp.transform.Translate(gameObject.transform.position);
-		tmp.transform.Rotate(gameObject.transform.rotation.eulerAngles);		
+		modeloParachoques.transform.parent=gameObject.transform; 
+		modeloParachoques.transform.Translate(gameObject.transform.position);
+		modeloParachoques.transform.Rotate(gameObject.transform.rotation.eulerAngles);		
 	}
 	
 	private void contactoDelantero () {

@@ -49,6 +49,11 @@ public class PruebasGaraje
 		p.Ordenes("llamar Carro siguienteCarro", "llamar Configurar jugar", "llamar Carro comprarCarro");
 		Assert.Equal(800, PerfilJugador.credito);
 		Assert.True(PerfilJugador.MiCarro[5].bloqueado);
+		// con justo el precio si compra
+		PerfilJugador.credito = 3200;
+		p.Orden("llamar Carro comprarCarro");
+		Assert.Equal(0, PerfilJugador.credito);
+		Assert.False(PerfilJugador.MiCarro[5].bloqueado);
 		p.Ordenes("llamar Carro atrasCarro", "llamar Configurar jugar");
 		Assert.Equal("MenuSeleccionNivel", p.Escena);
 		Assert.Equal(3, PerfilJugador.modeloCarro);
@@ -72,6 +77,11 @@ public class PruebasGaraje
 		Assert.Equal(2, Seleccionado.idColor);
 		Assert.Equal(Color.green, ColorCarroceria(p));
 		Assert.True(p.Objeto("Pintura2").GetComponentInChildren<equipado>().equipa);
+		// con justo el costo si se equipa
+		PerfilJugador.credito = 100;
+		p.Ordenes("llamar Configurar m_pintura", "clic Pintura1", "clic Equipar");
+		Assert.Equal(0, PerfilJugador.credito);
+		Assert.Equal(1, Seleccionado.idColor);
 	}
 
 	[Fact]

@@ -177,7 +177,7 @@ public class NavegarCarros : MonoBehaviour {
 		}
 	}
 	public void comprarCarro(){
-		if(variablesGolbales.costoEquipar<PerfilJugador.credito){
+		if(variablesGolbales.costoEquipar<=PerfilJugador.credito){
 			PerfilJugador.credito-=variablesGolbales.costoEquipar;
 			variablesGolbales.costoEquipar=0;
 			PerfilJugador.MiCarro[listaIdCArros[NavegarCarros.actual]].bloqueado=false;

@@ -14,7 +14,7 @@ public class equipar : MonoBehaviour {
 
 	public void OnMouseDown (){
 		
-		if(variablesGolbales.puedeComprar && variablesGolbales.costoEquipar<PerfilJugador.credito){
+		if(variablesGolbales.puedeComprar && variablesGolbales.costoEquipar<=PerfilJugador.credito){
 			PerfilJugador.credito-=variablesGolbales.costoEquipar;
 			ConfigurarCarros.colorFijo=PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idColor;
 			ConfigurarCarros.rinFijo=PerfilJugador.MiCarro[NavegarCarros.listaIdCArros[NavegarCarros.actual]].idRin;

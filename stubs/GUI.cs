@@ -5,7 +5,9 @@ namespace UnityEngine
 {
 	public class RectOffset
 	{
-		public Rect Add(Rect rect) => rect;
+		public int left, right, top, bottom;
+		public RectOffset() { }
+		public RectOffset(int left, int right, int top, int bottom) { this.left = left; this.right = right; this.top = top; this.bottom = bottom; }
 	}
 
 	public class GUIStyle

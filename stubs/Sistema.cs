@@ -7,10 +7,11 @@ namespace UnityEngine
 	public static class Time
 	{
 		internal static int cuadros;
-		// Cada cuadro dura 0.02 s; fixedTime cae exacto en segundos y medios segundos
+		// Cada cuadro dura 0.02 s, un paso fijo; time y fixedTime caen exacto en segundos y medios segundos
 		public static float deltaTime => 0.02f;
 		public static float fixedDeltaTime => 0.02f;
 		public static float fixedTime => (float)(cuadros / 50.0);
+		public static float time => fixedTime;
 	}
 
 	public enum KeyCode { A, D, E, F, H, R, S, W, LeftArrow, RightArrow, LeftShift, RightShift, KeypadEnter, Escape }

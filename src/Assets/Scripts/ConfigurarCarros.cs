@@ -30,19 +30,19 @@ public class ConfigurarCarros : MonoBehaviour {
 
 		limiteDeTiempo = tiempo = 0;
 		menuConfiguracion.fontSize=(int)(Screen.height*.04f);
-		menuConfiguracion.padding.Add( new Rect((escalaBotones*.1f),(escalaBotones*.1f),(escalaBotones*.1f),(escalaBotones*.1f)));
+		menuConfiguracion.padding = new RectOffset((int)(escalaBotones*.1f),(int)(escalaBotones*.1f),(int)(escalaBotones*.1f),(int)(escalaBotones*.1f));
 		p.ShowBanner();
 		
 	}
 	
 	void Update () {
-		tiempo +=Time.fixedDeltaTime;
+		tiempo +=Time.deltaTime;
 		if (tiempo>limiteDeTiempo){
 			juego.nitroActivo =false;
 			juego.reparacionActivo=false;
 			juego.paraChoquesActivo=false;
 		}
-		if((Time.fixedTime+Time.fixedDeltaTime/2)%.5f<Time.fixedDeltaTime){
+		if((Time.time+Time.deltaTime/2)%.5f<Time.deltaTime){
 			ActualizarReloj();
 		}
 

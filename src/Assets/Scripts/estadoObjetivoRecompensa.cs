@@ -16,7 +16,7 @@ public class estadoObjetivoRecompensa : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if((Time.fixedTime+Time.fixedDeltaTime/2)%0.5<Time.fixedDeltaTime){
+		if((Time.time+Time.deltaTime/2)%0.5<Time.deltaTime){
 			actualizar ();
 		}
 	}

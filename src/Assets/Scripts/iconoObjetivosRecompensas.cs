@@ -17,7 +17,7 @@ public class iconoObjetivosRecompensas : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if((Time.fixedTime+Time.fixedDeltaTime/2)%1<Time.fixedDeltaTime){
+		if((Time.time+Time.deltaTime/2)%1<Time.deltaTime){
 			actualizarIcono ();
 		}
 	}

@@ -25,7 +25,7 @@ public class tacometro : MonoBehaviour {
 		else{
 			aguja.color = new Color(0.9f*juego400mts.porcentajeTacometro,0.2f,0);
 			
-			if((Time.fixedTime+Time.fixedDeltaTime/2)%1 < Time.fixedDeltaTime && juego400mts.tiempoParaIniciar < 0){
+			if((Time.time+Time.deltaTime/2)%1 < Time.deltaTime && juego400mts.tiempoParaIniciar < 0){
 				if(!danoMotor){
 					juego.danoDeChoque(3);
 					danoMotor = true;

@@ -11,7 +11,7 @@ public class trofeoVisible : MonoBehaviour {
 	}
 	
 	void Update () {
-		if ((Time.fixedTime + Time.fixedDeltaTime / 2) % 1 < Time.fixedDeltaTime) {
+		if ((Time.time + Time.deltaTime / 2) % 1 < Time.deltaTime) {
 			actualizarTrofeo();
 		}		
 	}

@@ -19,7 +19,7 @@ public class botonSeleccionNivel : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if((Time.fixedTime+Time.fixedDeltaTime/2)%1<Time.fixedDeltaTime)
+        if((Time.time+Time.deltaTime/2)%1<Time.deltaTime)
         {
             candadoNivel = GetComponentInChildren<candado>();
             nivelCompleto = GetComponentInChildren<equipado>();

@@ -13,7 +13,7 @@ public class ActualizarTexto : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(puedeEsperar && (Time.fixedTime + Time.fixedDeltaTime / 2) % 0.25f >= Time.fixedDeltaTime){
+		if(puedeEsperar && (Time.time + Time.deltaTime / 2) % 0.25f >= Time.deltaTime){
 			return;
 		}
 		if (tipo == "infoTiempo") {
@@ -327,7 +327,7 @@ public class ActualizarTexto : MonoBehaviour {
 			}
 			resGeneral *=PerfilJugador.velocidadMecanido;
 			int horas = resGeneral / 216000;
-			int minutos = resGeneral / 3600;
+			int minutos = (resGeneral / 3600) % 60;
 			int segundos = ((resGeneral/60)%60);
 			if(segundos == 0){
 				segundos = 60;

@@ -71,7 +71,9 @@ public class Partida : IDisposable
 				float dx = g.transform.position.x - x;
 				int c = Consola.Carril(g.transform.position.z);
 				if (g.GetComponent<carroTrafico>() != null && g.transform.position.y < 1.5f && dx > -4 && dx < libre[c]) libre[c] = dx;
-				if (g.GetComponent<capturable>() is capturable p && dx > 0 && dx < 40) extra[c] += p.id == idBuscado ? 10 : -3;
+				// un premio entre dos carriles se toma desde cualquiera de los dos
+				if (g.GetComponent<capturable>() is capturable p && dx > 0 && dx < 40)
+					for (int k = 0; k < 4; k++) if (Math.Abs(variablesGolbales.carril[k] - g.transform.position.z) < 1.75f) extra[k] += p.id == idBuscado ? 10 : -3;
 			}
 			int mejor = actual;
 			float mejorPuntaje = float.MinValue;

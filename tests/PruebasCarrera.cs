@@ -66,14 +66,16 @@ public class PruebasCarrera
 	public void LosCreditosYPoderesSeCapturanYLosPoderesSeActivan()
 	{
 		using Partida p = Carrera();
+		// el primer premio sale a su distancia al azar, no en el primer cuadro
+		Assert.DoesNotContain(Motor.Objetos, g => g.GetComponent<capturable>() != null);
 		p.Conducir(2000, hasta: () => juego.creditosPartida > 0);
 		Assert.Equal(1, juego.creditosPartida);
-		p.Conducir(4000, idBuscado: 1, hasta: () => juego.poderes[0] == 1);
-		Assert.Equal(1, juego.poderes[0]);
-		float antes = juego.velocidadBase;
-		p.Ordenes("clic Poder0", "cuadros 1");
+		p.Conducir(4000, idBuscado: 1, hasta: () => juego.poderes.Contains(1));
+		int nitro = Array.IndexOf(juego.poderes, 1);
+		Assert.True(nitro >= 0);
+		p.Ordenes("clic Poder" + nitro, "cuadros 1");
 		Assert.True(juego.nitroActivo);
-		Assert.Equal(0, juego.poderes[0]);
+		Assert.Equal(0, juego.poderes[nitro]);
 		Assert.Equal(juego.velocidadBase * juego.nitro, juego.velocidadActual, 3);
 		Assert.Equal(1.2f, juego.nitro);
 		// el nitro dura tMaximoNitro segundos

@@ -21,7 +21,6 @@ public class GeneradorObjetos : MonoBehaviour {
 	void Start () {
 		proximoObjeto = Random.Range(recorridoMinimo,recorridoMaximo);
 		tiempoFijoActual = 0;
-		proximoObjeto = 0;
 	}
 	
 	// Update is called once per frame

@@ -66,14 +66,37 @@ public class PruebasArrancon
 		Assert.False(p.Script<Button>("Embrague").enabled);
 	}
 
+	// El rival cuenta sus cambios como el jugador: en primera parte de cero y sube con su tacometro; llega al carril 1 y no se pasa
+	[Fact]
+	public void ElRivalParteDeCeroYSeQuedaEnSuCarril()
+	{
+		using Partida p = Arrancon();
+		Transform rival = Motor.Objetos.First(g => g.GetComponent<carro>() is carro c && c.oponentePiques).transform;
+		float z = float.MaxValue;
+		p.Orden("llamar Juego apuestaBaja false");
+		while (juego400mts.tiempoParaIniciar > 0)
+		{
+			p.Orden("cuadros 1");
+			z = Math.Min(z, rival.position.z);
+		}
+		p.Orden("cuadros 1");
+		Assert.Equal(0, juego400mts.velocidadCajaOponente);
+		Assert.Equal(0, juego400mts.velocidadBaseOponente);
+		p.Orden("cuadros 1");
+		Assert.True(juego400mts.velocidadBaseOponente > 0);
+		Assert.True(z > variablesGolbales.carril[1] - 0.2f);
+	}
+
 	[Fact]
 	public void CambiosPerfectosGananYPaganElDobleDeLaApuesta()
 	{
 		using Partida p = Arrancon();
 		OponenteLento(p);
-		int credito = PerfilJugador.credito;
+		int credito = PerfilJugador.credito, anuncios = UnityEngine.Advertisements.Advertisement.mostrados;
 		p.Orden("llamar Juego apuestaBaja false");
 		Correr(p, 0.9f);
+		// la primera partida no muestra anuncio
+		Assert.Equal(anuncios, UnityEngine.Advertisements.Advertisement.mostrados);
 		Assert.True(juego.finJuego);
 		Assert.True(juego.recorrido > 400);
 		Assert.True(juego400mts.resultadoPique);

@@ -109,8 +109,8 @@ public class carro : MonoBehaviour {
 				}else if(transform.position.z < variablesGolbales.carril[1]-0.2f){
 					rigidbody.AddForce(Vector3.forward*rigidbody.mass * this.manejo*Time.deltaTime * manejoOponente ,ForceMode.Impulse);
 					transform.Rotate(0.0f,-1.2f,0.0f);
-				}else if(transform.position.z < variablesGolbales.carril[miCarril]+0.2f){
-					if(transform.position.z > variablesGolbales.carril[miCarril]-0.2f){
+				}else if(transform.position.z < variablesGolbales.carril[1]+0.2f){
+					if(transform.position.z > variablesGolbales.carril[1]-0.2f){
 						rigidbody.AddForce(-0.3f * rigidbody.velocity * rigidbody.mass * this.manejo *Time.deltaTime * manejoOponente ,ForceMode.Impulse);
 					}
 				}

@@ -525,7 +525,7 @@ public class juego400mts : MonoBehaviour
 				p.ShowInterstitial();
 			}
 			//unity ads llama un segundo antes del adds.
-			else if(publicidad.contadorPartidas % 4 == 0 && UnityEngine.Advertisements.Advertisement.isReady())
+			else if(publicidad.contadorPartidas % 4 == 0 && publicidad.contadorPartidas > 0 && UnityEngine.Advertisements.Advertisement.isReady())
 			{
 				UnityEngine.Advertisements.Advertisement.Show();
 			}
@@ -555,7 +555,7 @@ public class juego400mts : MonoBehaviour
 		
 		//metros segundos por velocidad actual
 			// Rango 0 - 5
-		for(int i=0; i<velocidadCajaOponente + 1 && i < PerfilJugador.MiCarro[idCarro].totalVelodidades; i++)
+		for(int i=0; i<velocidadCajaOponente && i < PerfilJugador.MiCarro[idCarro].totalVelodidades; i++)
 		{
 			velocidadActualBaseOponente += cajaOponente[i] * presicionCambioOponente[i];
 		}
